@@ -1,5 +1,4 @@
 using System;
-using Microsoft.VisualBasic;
 
 namespace BriroNia
 {
@@ -42,7 +41,6 @@ namespace BriroNia
         {
             try
             {
-                String strContentToDecrypt = string.Empty;
                 String strDecryptedText = string.Empty;
                 // Algorithm, encoding and key are set on shared static RSTENCRYPT state before
                 // each call, so concurrent calls can overwrite each other's settings.
