@@ -8,9 +8,7 @@ namespace BriroNia
         {
             try
             {
-                String strContentToEncrypt = string.Empty;
                 String strEncryptedText = string.Empty;
-                strContentToEncrypt = tex;
                 // The cast keeps the numeric value, so these enum values must match
                 // RSTENCRYPT.Algorithm; 8 and 11 are not defined.
                 RSTENCRYPT.EncryptionAlgorithm = (RSTENCRYPT.Algorithm)Algorithm_;
@@ -19,7 +17,7 @@ namespace BriroNia
 
                 // The plain text is passed as an argument here; on success the result is read back
                 // from RSTENCRYPT.Content, so "err" means the call reported failure.
-                if (RSTENCRYPT.EncryptString(strContentToEncrypt))
+                if (RSTENCRYPT.EncryptString(tex))
                 {
                     strEncryptedText = RSTENCRYPT.Content;
                     return strEncryptedText;
@@ -73,15 +71,13 @@ namespace BriroNia
         {
             try
             {
-                String strContentToHash = string.Empty;
                 String strHashedText = string.Empty;
-                strContentToHash = tex;
                 RSTENCRYPT.EncryptionAlgorithm = (RSTENCRYPT.Algorithm)Algorithm_;
                 RSTENCRYPT.Encoding = (RSTENCRYPT.EncodingType)EncodingType_;
                 RSTENCRYPT.Key = key;
 
                 // The key is set for hashing too; the result comes back in Content.
-                if (RSTENCRYPT.GenerateHash(strContentToHash))
+                if (RSTENCRYPT.GenerateHash(tex))
                 {
                     strHashedText = RSTENCRYPT.Content;
                     return strHashedText;
